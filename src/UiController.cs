@@ -43,8 +43,7 @@ public class UiController : MonoBehaviour
     /// text is shown as a line break.
     /// </summary>
     public void ShowDialogue(string text) {
-        string newText = text;
-        this.textBox.GetComponent<TextMeshProUGUI>().text = newText;
+        this.textBox.GetComponent<TextMeshProUGUI>().text = text;
     }
     
 
